@@ -143,9 +143,9 @@ namespace Track_Editor
         private void ZedGraphProfil_Initialisation()
         {
             GraphPane myPane = zedGraphControl_Profil.GraphPane;
-            myPane.Title = "Track Profil z = f(s)";
-            myPane.XAxis.Title = "s (m)";
-            myPane.YAxis.Title = "z(m)";
+            myPane.Title.Text = "Track Profil z = f(s)";
+            myPane.XAxis.Title.Text = "s (m)";
+            myPane.YAxis.Title.Text = "z(m)";
             // The curve holds a reference to Track_Profil_List, so refilling that list and
             // refreshing redraws the graph without adding a new curve.
             zedGraphControl_Profil.GraphPane.AddCurve("Profil", Track_Profil_List, Color.Blue);

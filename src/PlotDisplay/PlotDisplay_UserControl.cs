@@ -110,9 +110,9 @@ namespace Track_Editor.PlotDisplay
 
                 GraphPane pane = zedGraphControl_XY.GraphPane;
 
-                pane.Title = dataSampleList[comboBox_Ysample.SelectedIndex].title + " = F( " + dataSampleList[comboBox_Xsample.SelectedIndex].title + " )";
-                pane.XAxis.Title = dataSampleList[comboBox_Xsample.SelectedIndex].title;
-                pane.YAxis.Title = dataSampleList[comboBox_Ysample.SelectedIndex].title;
+                pane.Title.Text = dataSampleList[comboBox_Ysample.SelectedIndex].title + " = F( " + dataSampleList[comboBox_Xsample.SelectedIndex].title + " )";
+                pane.XAxis.Title.Text = dataSampleList[comboBox_Xsample.SelectedIndex].title;
+                pane.YAxis.Title.Text = dataSampleList[comboBox_Ysample.SelectedIndex].title;
 
                 // Clears the old curve so that each refresh shows exactly one curve.
                 pane.CurveList.Clear();
