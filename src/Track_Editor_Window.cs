@@ -542,9 +542,9 @@ namespace Track_Editor
                 if (i == 0)
                 {
                     // For the first point the slope is taken against the second-to-last point, as
-                    // on a closed loop. This needs at least 2 map points, and S[0] must differ
-                    // from that point's S.
-                    track_array[i, cst_P_position] = (Zi[0] - Zi[Number_of_point_in_map - 2]) / (Si[0] - Si[Number_of_point_in_map - 2]);
+                    // on a closed loop whose last point is the first one again: the run is from
+                    // that point to the last one. This needs at least 2 map points.
+                    track_array[i, cst_P_position] = (Zi[0] - Zi[Number_of_point_in_map - 2]) / (Si[Number_of_point_in_map - 1] - Si[Number_of_point_in_map - 2]);
                 }
                 else
                 {
@@ -610,8 +610,8 @@ namespace Track_Editor
                         Yn = Y[1];
                         break;
                     }
-                    // Values above the last node are extrapolated along the last segment.
-                    if (X[X.Length-1]<Xi[i])//if Xi > X[X.Length-1]
+                    // Values at or above the last node are taken along the last segment.
+                    if (X[X.Length-1]<=Xi[i])//if Xi >= X[X.Length-1]
                     {
                         Xp = X[X.Length - 2];
                         Yp = Y[X.Length-2];
