@@ -207,9 +207,10 @@ namespace Track_Editor
             }
 
             //Click le bouton de droite (remove)
-            if (e.Button == MouseButtons.Right && Track_Path.Count > 1)
+            if (e.Button == MouseButtons.Right && !Is_Track_Define && Track_Path.Count > 1)
             {
                 //On ne supprime pas le premier point : c'est le point d’accroche du circuit
+                //Un circuit fermé reste entier
                 Track_Path.RemoveAt(Track_Path.Count - 1);
                 Refresh();
             }
@@ -283,16 +284,16 @@ namespace Track_Editor
         {
             base.OnMouseWheel(e);
 
-            // Each wheel notch changes the zoom by 0.1 whatever the delta's size. Nothing stops
-            // Zoom_Rate from reaching 0 or going negative, and the viewer-to-picture conversion
-            // divides by it.
+            // Each wheel notch changes the zoom by 0.1 whatever the delta's size. Zooming out stops
+            // at 0.1, or at a smaller fitted zoom, so Zoom_Rate never reaches 0, which the
+            // viewer-to-picture conversion divides by.
             if (e.Delta > 0)
             {
                 Zoom_Rate += 0.1;
             }
-            if (e.Delta < 0)
+            if (e.Delta < 0 && Zoom_Rate > 0.1)
             {
-                Zoom_Rate -= 0.1;
+                Zoom_Rate = Math.Max(Zoom_Rate - 0.1, 0.1);
             }
 
             Refresh();
@@ -300,6 +301,7 @@ namespace Track_Editor
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
+            base.OnMouseUp(e);
             Cursor = Cursors.Default;
             // Ending the drag here means the next middle-button drag starts fresh from its own
             // first point.

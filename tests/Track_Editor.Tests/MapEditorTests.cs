@@ -67,6 +67,9 @@ namespace Track_Editor.Tests
                 Assert.Equal(4, grid.Rows.Count);
                 Assert.Equal("170", grid.Rows[3].Cells[0].Value);
                 Assert.Equal(((int)x0).ToString(), grid.Rows[3].Cells[1].Value);
+                // A right click leaves the closed track whole
+                Click(map, MouseButtons.Right, new Point(0, 0));
+                Assert.Equal(4, ((System.Collections.ICollection)Reflect.Call(map, "Get_Track_Path")).Count);
             }
         }
 
@@ -103,7 +106,7 @@ namespace Track_Editor.Tests
         }
 
         [Fact]
-        public void View_starts_in_the_middle_and_follows_the_bars_and_the_middle_drag()
+        public void View_starts_in_the_middle_follows_the_bars_and_the_middle_drag_and_zooms_out_to_a_tenth()
         {
             using (var window = new Track_Editor_Window())
             {
@@ -117,6 +120,9 @@ namespace Track_Editor.Tests
                 double[] rate = (double[])Reflect.Call(map, "GetTrackViewRate");
                 Assert.Equal(0.3, rate[1], 2);
                 Assert.Equal((int)(rate[1] * 100), ((ScrollBar)Reflect.Get(editor, "vScrollBar_Track")).Value);
+                for (int notch = 0; notch < 15; notch++)
+                    Reflect.Call(map, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 100, 100, -120));
+                Assert.Equal(0.1, (double)Reflect.Get(map, "Zoom_Rate"), 9);
             }
         }
     }
