@@ -100,56 +100,58 @@ namespace Track_Editor
         public void Import_Track_From_Xml_File(string file_name)
         {
             List<DataSample> Dt = new List<DataSample>();
-            XmlTextReader reader = new XmlTextReader(file_name);
-            reader.WhitespaceHandling = WhitespaceHandling.None;
-            // With no resolver, external entities and DTDs referenced by the file are not fetched.
-            reader.XmlResolver = null;
-
-
-            // Reset vars
-            S_Data.valueList.Clear();
-            X_Data.valueList.Clear();
-            Y_Data.valueList.Clear();
-            Z_Data.valueList.Clear();
-            P_Data.valueList.Clear();
-            T_Data.valueList.Clear();
-            RC_Data.valueList.Clear();
-
-            // Read 
-            reader.ReadStartElement("Track");
-
-            reader.ReadToDescendant("TrackInformations");
-
-            reader.ReadToFollowing("TrackPath");
-
-            // The first attribute of TrackPath is read as an int and discarded; it must still
-            // parse as an int or ReadContentAsInt throws.
-            reader.MoveToFirstAttribute();
-            reader.ReadContentAsInt();
-            reader.MoveToElement();
-
-            // The do/while assumes at least one TrackPoint; if none exists the reader is not on
-            // one and the first read fails.
-            reader.ReadToDescendant("TrackPoint");
-
-            do
+            using (XmlTextReader reader = new XmlTextReader(file_name))
             {
-                // After S, each ReadElementContentAsFloat moves to the next element, so the child
-                // elements must appear in the order S, X, Y, Z, P, T, Rc with nothing in between.
-                reader.ReadToDescendant("S");
-                S_Data.valueList.Add(reader.ReadElementContentAsFloat());
-                X_Data.valueList.Add(reader.ReadElementContentAsFloat());
-                Y_Data.valueList.Add(reader.ReadElementContentAsFloat());
-                Z_Data.valueList.Add(reader.ReadElementContentAsFloat());
-                P_Data.valueList.Add(reader.ReadElementContentAsFloat());
-                T_Data.valueList.Add(reader.ReadElementContentAsFloat());
-                RC_Data.valueList.Add(reader.ReadElementContentAsFloat());
-            }
-            while (reader.ReadToNextSibling("TrackPoint"));
+                reader.WhitespaceHandling = WhitespaceHandling.None;
+                // With no resolver, external entities and DTDs referenced by the file are not fetched.
+                reader.XmlResolver = null;
+
+
+                // Reset vars
+                S_Data.valueList.Clear();
+                X_Data.valueList.Clear();
+                Y_Data.valueList.Clear();
+                Z_Data.valueList.Clear();
+                P_Data.valueList.Clear();
+                T_Data.valueList.Clear();
+                RC_Data.valueList.Clear();
+
+                // Read 
+                reader.ReadStartElement("Track");
+
+                reader.ReadToDescendant("TrackInformations");
+
+                reader.ReadToFollowing("TrackPath");
+
+                // The first attribute of TrackPath is read as an int and discarded; it must still
+                // parse as an int or ReadContentAsInt throws.
+                reader.MoveToFirstAttribute();
+                reader.ReadContentAsInt();
+                reader.MoveToElement();
+
+                // The do/while assumes at least one TrackPoint; if none exists the reader is not on
+                // one and the first read fails.
+                reader.ReadToDescendant("TrackPoint");
+
+                do
+                {
+                    // After S, each ReadElementContentAsFloat moves to the next element, so the child
+                    // elements must appear in the order S, X, Y, Z, P, T, Rc with nothing in between.
+                    reader.ReadToDescendant("S");
+                    S_Data.valueList.Add(reader.ReadElementContentAsFloat());
+                    X_Data.valueList.Add(reader.ReadElementContentAsFloat());
+                    Y_Data.valueList.Add(reader.ReadElementContentAsFloat());
+                    Z_Data.valueList.Add(reader.ReadElementContentAsFloat());
+                    P_Data.valueList.Add(reader.ReadElementContentAsFloat());
+                    T_Data.valueList.Add(reader.ReadElementContentAsFloat());
+                    RC_Data.valueList.Add(reader.ReadElementContentAsFloat());
+                }
+                while (reader.ReadToNextSibling("TrackPoint"));
            
-            // Close is only reached when parsing succeeds; an exception above leaves the file
-            // open.
-            reader.Close();
+                // Close is only reached when parsing succeeds; on an exception above the using
+                // block closes the file.
+                reader.Close();
+            }
 
             // Add list
             Dt.Add(S_Data);
@@ -225,74 +227,78 @@ namespace Track_Editor
             RC_Data.valueList.Clear();
 
             
-            StreamReader tuneFile;
-            tuneFile = new StreamReader(file_name);
-
-            MSG = tuneFile.ReadLine(); // read a line
-
-            while(MSG !=null)
+            // The using block closes the file, whether the lines convert or not.
+            using (StreamReader tuneFile = new StreamReader(file_name))
             {
+                MSG = tuneFile.ReadLine(); // read a line
 
-                for (int i = 0; i < MSG.Length; i++)     // work down the length of a file line
+                while(MSG !=null)
                 {
-                    if (MSG[i] == '\t')  // tab delimeters indicate a new state
-                    {
-                        index++;    // start the reading of the next machine value
-                    }
-                    else
-                    {
-                        switch (index)
-                        {
-                            case 0:
-                                st_str += MSG[i];
-                                break;
-                            case 1:
-                                ct_str += MSG[i];
-                                break;
-                            case 2:
-                                sp_str += MSG[i];
-                                break;
-                            case 3:
-                                cp_str += MSG[i];
-                                break;
-                            case 4:
-                                ch_str += MSG[i];
-                                break;
-                            case 5:
-                                sh_str += MSG[i];
-                                break;
-                            case 6:
-                                curve_str += MSG[i];
-                                break;
-                            // Characters after the seventh tab-separated field are dropped.
-                            default: break;
 
+                    for (int i = 0; i < MSG.Length; i++)     // work down the length of a file line
+                    {
+                        if (MSG[i] == '\t')  // tab delimeters indicate a new state
+                        {
+                            index++;    // start the reading of the next machine value
+                        }
+                        else
+                        {
+                            switch (index)
+                            {
+                                case 0:
+                                    st_str += MSG[i];
+                                    break;
+                                case 1:
+                                    ct_str += MSG[i];
+                                    break;
+                                case 2:
+                                    sp_str += MSG[i];
+                                    break;
+                                case 3:
+                                    cp_str += MSG[i];
+                                    break;
+                                case 4:
+                                    ch_str += MSG[i];
+                                    break;
+                                case 5:
+                                    sh_str += MSG[i];
+                                    break;
+                                case 6:
+                                    curve_str += MSG[i];
+                                    break;
+                                // Characters after the seventh tab-separated field are dropped.
+                                default: break;
+
+                            }
                         }
                     }
+
+                    // Record the values of this line; a blank line holds none
+                    if (MSG.Trim().Length != 0)
+                    {
+                        S_Data.valueList.Add(Convert.ToDouble(st_str));
+                        X_Data.valueList.Add(Convert.ToDouble(ct_str));
+                        Y_Data.valueList.Add(Convert.ToDouble(sp_str));
+                        Z_Data.valueList.Add(Convert.ToDouble(cp_str));  
+                        P_Data.valueList.Add(Convert.ToDouble(ch_str));   
+                        T_Data.valueList.Add(Convert.ToDouble(sh_str));  
+                        RC_Data.valueList.Add(Convert.ToDouble(curve_str));  
+                    }
+
+                    // Clear for the next value
+                    st_str = "";
+                    ct_str = "";
+                    sp_str = "";
+                    cp_str = "";
+                    ch_str = "";
+                    sh_str = "";
+                    curve_str = ""; 
+                    // index must return to 0 so the next line starts again with the S field.
+                    index = 0;
+
+                    // Next line
+                    MSG = tuneFile.ReadLine();
                 }
-
-                // Record the values of this line
-                S_Data.valueList.Add(Convert.ToDouble(st_str));
-                X_Data.valueList.Add(Convert.ToDouble(ct_str));
-                Y_Data.valueList.Add(Convert.ToDouble(sp_str));
-                Z_Data.valueList.Add(Convert.ToDouble(cp_str));  
-                P_Data.valueList.Add(Convert.ToDouble(ch_str));   
-                T_Data.valueList.Add(Convert.ToDouble(sh_str));  
-                RC_Data.valueList.Add(Convert.ToDouble(curve_str));  
-
-                // Clear for the next value
-                st_str = "";
-                ct_str = "";
-                sp_str = "";
-                cp_str = "";
-                ch_str = "";
-                sh_str = "";
-                curve_str = ""; 
-                // index must return to 0 so the next line starts again with the S field.
-                index = 0;
-
-                // Next line
-                MSG = tuneFile.ReadLine();
             }
 
 

@@ -21,9 +21,9 @@ namespace Track_Editor
 
         public override void Draw(OpenGL gl)
         {
-            // Draws nothing until a track is loaded. DoPreDraw must succeed, and DoPostDraw is
-            // called only in that case.
-            if (DoPreDraw(gl) && Is_Track_Loaded)
+            // Draws nothing until a track is loaded. DoPreDraw is called only then and must
+            // succeed, and DoPostDraw is called only in that case.
+            if (Is_Track_Loaded && DoPreDraw(gl))
             {
                 gl.Enable(OpenGL.GL_MAP1_VERTEX_3);
                 gl.PushAttrib(OpenGL.GL_ALL_ATTRIB_BITS); //Sauvegarde le contexte d'affichage courant
@@ -47,7 +47,7 @@ namespace Track_Editor
                     gl.DepthFunc(OpenGL.GL_ALWAYS);
                     gl.LineWidth(Line_Size);
 
-                    gl.Disable(OpenGL.GL_LINE_SMOOTH_HINT);
+                    gl.Disable(OpenGL.GL_LINE_SMOOTH);
                     gl.Color(1.0f, 1.0f, 0.0f, 1.0f);
                     gl.Begin(OpenGL.GL_LINES);
                     for (int p = 0; p < Track_Vertexs.Count - 1; p++)
@@ -56,9 +56,12 @@ namespace Track_Editor
                         gl.Vertex(Track_Vertexs[p + 1]);
                     }
                     // Adds a segment from the last vertex back to the first, so the track is drawn
-                    // closed. This would throw on an empty collection.
-                    gl.Vertex(Track_Vertexs[Track_Vertexs.Count - 1]);
-                    gl.Vertex(Track_Vertexs[0]);
+                    // closed; an empty track has none.
+                    if (Track_Vertexs.Count > 0)
+                    {
+                        gl.Vertex(Track_Vertexs[Track_Vertexs.Count - 1]);
+                        gl.Vertex(Track_Vertexs[0]);
+                    }
 
                     gl.End();
                     gl.DepthFunc(OpenGL.GL_LESS);

@@ -7,8 +7,8 @@ namespace SharpGL
         public const uint GL_LINES = 0x0001;
         public const uint GL_LESS = 0x0201;
         public const uint GL_ALWAYS = 0x0207;
+        public const uint GL_LINE_SMOOTH = 0x0B20;
         public const uint GL_LIGHTING = 0x0B50;
-        public const uint GL_LINE_SMOOTH_HINT = 0x0C52;
         public const uint GL_MAP1_VERTEX_3 = 0x0D97;
         public const uint GL_ALL_ATTRIB_BITS = 0x000FFFFF;
 

@@ -55,6 +55,21 @@ namespace Track_Editor.Tests
         }
 
         [Fact]
+        public void Txt_track_skips_a_blank_line_leaves_the_file_free_and_an_empty_one_draws()
+        {
+            var viewer = new TrackViewer_UserControl();
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "0\t1\t2\t3\t4\t5\t6\n\n");
+            viewer.Import_Track_From_Txt_File(file);
+            Assert.Equal(new[] { 6.0 }, Viewer_Samples(viewer)[6]);
+            // Mono refuses this write while a reader still holds the file
+            File.WriteAllText(file, "");
+            viewer.Import_Track_From_Txt_File(file);
+            var scene = (SharpGL.SceneGraph.OpenGLCtrl)Reflect.Get(viewer, "openGLCtrl_Track_Scene");
+            scene.Scene.CustomObjects[0].Draw(scene.OpenGL);
+        }
+
+        [Fact]
         public void Track_array_fills_the_four_plots_and_the_3D_scene()
         {
             var viewer = new TrackViewer_UserControl();
