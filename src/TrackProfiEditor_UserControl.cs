@@ -302,7 +302,6 @@ namespace Track_Editor
         /// <returns></returns>
         private double[,] Load_Profile_From_Txt_File(String file_name)
         {
-            StreamReader myStreamReader = null;
             String line;
             String x = "";
             String y = "";
@@ -314,50 +313,56 @@ namespace Track_Editor
             List<double> xarray = new List<double>();
             List<double> yarray = new List<double>();
             
-            // The reader is not disposed, so the file stays open until the reader is collected.
-            myStreamReader = new StreamReader(file_name);
-            line = myStreamReader.ReadLine();
-            while (line != null)
+            // The using block closes the file, whether the lines convert or not.
+            using (StreamReader myStreamReader = new StreamReader(file_name))
             {
-                for (int i = 0; i < line.Length; i++)
+                line = myStreamReader.ReadLine();
+                while (line != null)
                 {
-                    if (line[i] == pvigule)
+                    for (int i = 0; i < line.Length; i++)
                     {
-                        supteste = true;
-                    }
-                    else
-                    {
-                        if (!supteste)
+                        if (line[i] == pvigule)
                         {
-                            x = x + line[i];
+                            supteste = true;
                         }
                         else
                         {
-                            y = y + line[i];
+                            if (!supteste)
+                            {
+                                x = x + line[i];
+                            }
+                            else
+                            {
+                                y = y + line[i];
+                            }
                         }
                     }
-                }
 
-                //fill the x value and y value list
-                xarray.Add(Convert.ToDouble(x));
-                yarray.Add(Convert.ToDouble(y));
+                    // a blank line holds no point
+                    if (line.Trim().Length != 0)
+                    {
+                        //fill the x value and y value list
+                        xarray.Add(Convert.ToDouble(x));
+                        yarray.Add(Convert.ToDouble(y));
 
-                //add to data grid view
-                if (first)
-                {
-                    dataGView_Profil.Rows[0].Cells[2].Value = y;
-                    first = false;
-                }
-                else
-                {
-                    // Adding a row raises RowsAdded, which numbers and colours it.
-                    dataGView_Profil.Rows.Add(null, x, y);
-                }
+                        //add to data grid view
+                        if (first)
+                        {
+                            dataGView_Profil.Rows[0].Cells[2].Value = y;
+                            first = false;
+                        }
+                        else
+                        {
+                            // Adding a row raises RowsAdded, which numbers and colours it.
+                            dataGView_Profil.Rows.Add(null, x, y);
+                        }
+                    }
 
-                x = "";
-                y = "";
-                supteste = false;
-                line = myStreamReader.ReadLine();
+                    x = "";
+                    y = "";
+                    supteste = false;
+                    line = myStreamReader.ReadLine();
+                }
             }
 
             // The result is laid out as two rows by point count, the transpose of

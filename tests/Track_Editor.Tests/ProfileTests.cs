@@ -72,7 +72,7 @@ namespace Track_Editor.Tests
             var profile_editor = new TrackProfiEditor_UserControl();
             profile_editor.Set_Track_Map(new double[,] { { 0, 0, 0 }, { 300, 10, 0 } });
             string file = Path.GetTempFileName();
-            File.WriteAllLines(file, new[] { "0;5", "100;8", "200;3" });
+            File.WriteAllLines(file, new[] { "0;5", "100;8", "200;3", "" });
             Reflect.Call(profile_editor, "Load_Profile_From_Txt_File", file);
             var grid = (DataGridView)Reflect.Get(profile_editor, "dataGView_Profil");
             // Mono sets an added row's values after RowsAdded, so the loaded rows keep no number here.
