@@ -636,29 +636,30 @@ namespace Track_Editor
         {
             string strValue;
             //Write to TXT file
-            StreamWriter strm = null;
             // Track_Array has 7 columns, so Length / 7 is the number of points.
             int Number_of_point = Track_Array.Length / 7;
             int i;
             // SAve TXT file
-            strm = new StreamWriter(txtFileName);
-            for (i = 0; i < Number_of_point; i++)
+            using (StreamWriter strm = new StreamWriter(txtFileName))
             {
-                // F3 formatting uses the current culture, so the decimal separator can be a comma
-                // on some systems. A reader must parse with the same culture.
-                strValue = String.Format("{0:F3}\t", Track_Array[i, 0]);// S
-                strValue = strValue + String.Format("{0:F3}\t", Track_Array[i, 1]);// X
-                strValue = strValue + String.Format("{0:F3}\t", Track_Array[i, 2]);// Y
-                strValue = strValue + String.Format("{0:F3}\t", Track_Array[i, 3]);// Z
-                strValue = strValue + String.Format("{0:F3}\t", Track_Array[i, 4]);// P
-                strValue = strValue + String.Format("{0:F3}\t", Track_Array[i, 5]);// T
-                strValue = strValue + String.Format("{0:F3}", Track_Array[i, 6]);// RC
-                strm.WriteLine(strValue);
+                for (i = 0; i < Number_of_point; i++)
+                {
+                    // F3 formatting uses the current culture, so the decimal separator can be a comma
+                    // on some systems. A reader must parse with the same culture.
+                    strValue = String.Format("{0:F3}\t", Track_Array[i, 0]);// S
+                    strValue = strValue + String.Format("{0:F3}\t", Track_Array[i, 1]);// X
+                    strValue = strValue + String.Format("{0:F3}\t", Track_Array[i, 2]);// Y
+                    strValue = strValue + String.Format("{0:F3}\t", Track_Array[i, 3]);// Z
+                    strValue = strValue + String.Format("{0:F3}\t", Track_Array[i, 4]);// P
+                    strValue = strValue + String.Format("{0:F3}\t", Track_Array[i, 5]);// T
+                    strValue = strValue + String.Format("{0:F3}", Track_Array[i, 6]);// RC
+                    strm.WriteLine(strValue);
 
+                }
+                // Close flushes the buffered lines. On an exception before this line the using
+                // block closes the file.
+                strm.Close();
             }
-            // Close flushes the buffered lines. An exception before this line leaves the file
-            // handle open until the writer is collected.
-            strm.Close();
 
         }
         /// <summary>
@@ -668,102 +669,105 @@ namespace Track_Editor
         private void Save_Track_Array_To_Xml_File(String xmlFileName)
         {
             // A null encoding makes the writer use UTF-8, and an existing file is overwritten.
-            XmlTextWriter textWriter = new XmlTextWriter(xmlFileName, null);
-
-            int Number_of_point = Track_Array.Length / 7;
-            int i;
-            //SAve xml file
-            textWriter.WriteStartDocument();
-            // Whitespace is written by hand to indent the output, because this writer is given no
-            // Formatting setting.
-            textWriter.WriteWhitespace("\n");
-            textWriter.WriteStartElement("Track");
-            textWriter.WriteWhitespace("\n");
-            textWriter.WriteWhitespace("\t");
-            textWriter.WriteStartElement("TrackInformations");
-            textWriter.WriteWhitespace("\n");
-            textWriter.WriteWhitespace("\t\t");
-            textWriter.WriteStartElement("Name");
-            // Name stores the full chosen path, not just the file name.
-            textWriter.WriteString(xmlFileName);
-            textWriter.WriteEndElement();
-            textWriter.WriteWhitespace("\n");
-            textWriter.WriteWhitespace("\t\t");
-            textWriter.WriteStartElement("Length");
-            // Length is the S of the last point, so at least one point is required.
-            // Convert.ToString uses the current culture, as do all values below.
-            textWriter.WriteString(Convert.ToString(Track_Array[Number_of_point - 1, 0]));
-            textWriter.WriteEndElement();
-            textWriter.WriteWhitespace("\n");
-            textWriter.WriteWhitespace("\t\t");
-            textWriter.WriteStartElement("Comment");
-            textWriter.WriteString("No coment");
-            textWriter.WriteEndElement();
-            textWriter.WriteWhitespace("\n");
-            textWriter.WriteWhitespace("\t");
-            textWriter.WriteEndElement();
-            textWriter.WriteWhitespace("\n");
-            textWriter.WriteWhitespace("\t");
-            textWriter.WriteStartElement("TrackPath");
-            // NbofPts is written before the points and must equal the number of TrackPoint
-            // elements that follow.
-            textWriter.WriteAttributeString("NbofPts", Convert.ToString(Number_of_point));
-            textWriter.WriteWhitespace("\n");
-
-            for (i = 0; i < Number_of_point; i++)
+            using (XmlTextWriter textWriter = new XmlTextWriter(xmlFileName, null))
             {
+
+                int Number_of_point = Track_Array.Length / 7;
+                int i;
+                //SAve xml file
+                textWriter.WriteStartDocument();
+                // Whitespace is written by hand to indent the output, because this writer is given no
+                // Formatting setting.
+                textWriter.WriteWhitespace("\n");
+                textWriter.WriteStartElement("Track");
+                textWriter.WriteWhitespace("\n");
+                textWriter.WriteWhitespace("\t");
+                textWriter.WriteStartElement("TrackInformations");
+                textWriter.WriteWhitespace("\n");
                 textWriter.WriteWhitespace("\t\t");
-                textWriter.WriteStartElement("TrackPoint");
-                textWriter.WriteWhitespace("\n");
-                textWriter.WriteWhitespace("\t\t\t");
-                textWriter.WriteStartElement("S");
-                // Element names S, X, Y, Z, P, T and RC map to columns 0 to 6 of Track_Array.
-                textWriter.WriteString(Convert.ToString(Track_Array[i, 0]));
-                textWriter.WriteEndElement();
-                textWriter.WriteWhitespace("\n");
-                textWriter.WriteWhitespace("\t\t\t");
-                textWriter.WriteStartElement("X");
-                textWriter.WriteString(Convert.ToString(Track_Array[i, 1]));
-                textWriter.WriteEndElement();
-                textWriter.WriteWhitespace("\n");
-                textWriter.WriteWhitespace("\t\t\t");
-                textWriter.WriteStartElement("Y");
-                textWriter.WriteString(Convert.ToString(Track_Array[i, 2]));
-                textWriter.WriteEndElement();
-                textWriter.WriteWhitespace("\n");
-                textWriter.WriteWhitespace("\t\t\t");
-                textWriter.WriteStartElement("Z");
-                textWriter.WriteString(Convert.ToString(Track_Array[i, 3]));
-                textWriter.WriteEndElement();
-                textWriter.WriteWhitespace("\n");
-                textWriter.WriteWhitespace("\t\t\t");
-                textWriter.WriteStartElement("P");
-                textWriter.WriteString(Convert.ToString(Track_Array[i, 4]));
-                textWriter.WriteEndElement();
-                textWriter.WriteWhitespace("\n");
-                textWriter.WriteWhitespace("\t\t\t");
-                textWriter.WriteStartElement("T");
-                textWriter.WriteString(Convert.ToString(Track_Array[i, 5]));
-                textWriter.WriteEndElement();
-                textWriter.WriteWhitespace("\n");
-                textWriter.WriteWhitespace("\t\t\t");
-                textWriter.WriteStartElement("RC");
-                textWriter.WriteString(Convert.ToString(Track_Array[i, 6]));
+                textWriter.WriteStartElement("Name");
+                // Name stores the full chosen path, not just the file name.
+                textWriter.WriteString(xmlFileName);
                 textWriter.WriteEndElement();
                 textWriter.WriteWhitespace("\n");
                 textWriter.WriteWhitespace("\t\t");
+                textWriter.WriteStartElement("Length");
+                // Length is the S of the last point, so at least one point is required.
+                // Convert.ToString uses the current culture, as do all values below.
+                textWriter.WriteString(Convert.ToString(Track_Array[Number_of_point - 1, 0]));
                 textWriter.WriteEndElement();
                 textWriter.WriteWhitespace("\n");
+                textWriter.WriteWhitespace("\t\t");
+                textWriter.WriteStartElement("Comment");
+                textWriter.WriteString("No coment");
+                textWriter.WriteEndElement();
+                textWriter.WriteWhitespace("\n");
+                textWriter.WriteWhitespace("\t");
+                textWriter.WriteEndElement();
+                textWriter.WriteWhitespace("\n");
+                textWriter.WriteWhitespace("\t");
+                textWriter.WriteStartElement("TrackPath");
+                // NbofPts is written before the points and must equal the number of TrackPoint
+                // elements that follow.
+                textWriter.WriteAttributeString("NbofPts", Convert.ToString(Number_of_point));
+                textWriter.WriteWhitespace("\n");
+
+                for (i = 0; i < Number_of_point; i++)
+                {
+                    textWriter.WriteWhitespace("\t\t");
+                    textWriter.WriteStartElement("TrackPoint");
+                    textWriter.WriteWhitespace("\n");
+                    textWriter.WriteWhitespace("\t\t\t");
+                    textWriter.WriteStartElement("S");
+                    // Element names S, X, Y, Z, P, T and RC map to columns 0 to 6 of Track_Array.
+                    textWriter.WriteString(Convert.ToString(Track_Array[i, 0]));
+                    textWriter.WriteEndElement();
+                    textWriter.WriteWhitespace("\n");
+                    textWriter.WriteWhitespace("\t\t\t");
+                    textWriter.WriteStartElement("X");
+                    textWriter.WriteString(Convert.ToString(Track_Array[i, 1]));
+                    textWriter.WriteEndElement();
+                    textWriter.WriteWhitespace("\n");
+                    textWriter.WriteWhitespace("\t\t\t");
+                    textWriter.WriteStartElement("Y");
+                    textWriter.WriteString(Convert.ToString(Track_Array[i, 2]));
+                    textWriter.WriteEndElement();
+                    textWriter.WriteWhitespace("\n");
+                    textWriter.WriteWhitespace("\t\t\t");
+                    textWriter.WriteStartElement("Z");
+                    textWriter.WriteString(Convert.ToString(Track_Array[i, 3]));
+                    textWriter.WriteEndElement();
+                    textWriter.WriteWhitespace("\n");
+                    textWriter.WriteWhitespace("\t\t\t");
+                    textWriter.WriteStartElement("P");
+                    textWriter.WriteString(Convert.ToString(Track_Array[i, 4]));
+                    textWriter.WriteEndElement();
+                    textWriter.WriteWhitespace("\n");
+                    textWriter.WriteWhitespace("\t\t\t");
+                    textWriter.WriteStartElement("T");
+                    textWriter.WriteString(Convert.ToString(Track_Array[i, 5]));
+                    textWriter.WriteEndElement();
+                    textWriter.WriteWhitespace("\n");
+                    textWriter.WriteWhitespace("\t\t\t");
+                    textWriter.WriteStartElement("RC");
+                    textWriter.WriteString(Convert.ToString(Track_Array[i, 6]));
+                    textWriter.WriteEndElement();
+                    textWriter.WriteWhitespace("\n");
+                    textWriter.WriteWhitespace("\t\t");
+                    textWriter.WriteEndElement();
+                    textWriter.WriteWhitespace("\n");
+                }
+                textWriter.WriteWhitespace("\t");
+                textWriter.WriteEndElement();
+                textWriter.WriteWhitespace("\n");
+                // This closes the root Track element. Every WriteStartElement above has a matching
+                // WriteEndElement.
+                textWriter.WriteEndElement();
+                // Flush and Close are needed for the buffered XML to reach the file; on an
+                // exception above the using block closes it.
+                textWriter.Flush();
+                textWriter.Close();
             }
-            textWriter.WriteWhitespace("\t");
-            textWriter.WriteEndElement();
-            textWriter.WriteWhitespace("\n");
-            // This closes the root Track element. Every WriteStartElement above has a matching
-            // WriteEndElement.
-            textWriter.WriteEndElement();
-            // Flush and Close are needed for the buffered XML to reach the file.
-            textWriter.Flush();
-            textWriter.Close();
 
         }
         #endregion
