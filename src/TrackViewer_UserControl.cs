@@ -88,7 +88,7 @@ namespace Track_Editor
             openGLCtrl_Track_Scene.Scene.CustomObjects.Clear();
             Track_3D_Object track = new Track_3D_Object();
             track.Load_Track_Array(track_array);
-            this.openGLCtrl_Track_Scene.Scene.Jam(track);
+            this.openGLCtrl_Track_Scene.Scene.CustomObjects.Add(track);
             // Invalidate forces a repaint so the new track shows without waiting for user input.
             this.openGLCtrl_Track_Scene.Invalidate();
 
@@ -190,7 +190,7 @@ namespace Track_Editor
             this.openGLCtrl_Track_Scene.Scene.CustomObjects.Clear();
             Track_3D_Object track = new Track_3D_Object();
             track.Load_Track_Array(track_array);
-            this.openGLCtrl_Track_Scene.Scene.Jam(track);
+            this.openGLCtrl_Track_Scene.Scene.CustomObjects.Add(track);
             this.openGLCtrl_Track_Scene.Invalidate();
 
         }
@@ -341,7 +341,7 @@ namespace Track_Editor
             this.openGLCtrl_Track_Scene.Scene.CustomObjects.Clear();
             Track_3D_Object track = new Track_3D_Object();
             track.Load_Track_Array(track_array);
-            this.openGLCtrl_Track_Scene.Scene.Jam(track);
+            this.openGLCtrl_Track_Scene.Scene.CustomObjects.Add(track);
             this.openGLCtrl_Track_Scene.Invalidate();
 
         }

@@ -23,11 +23,6 @@ namespace SharpGL.SceneGraph
     {
         public bool DrawExtras { get; set; }
         public List<SceneObject> CustomObjects { get; } = new List<SceneObject>();
-
-        public void Jam(SceneObject sceneObject)
-        {
-            CustomObjects.Add(sceneObject);
-        }
     }
 
     public enum MouseOperation { }
