@@ -17,7 +17,7 @@ namespace Track_Editor
     public class Track_Editor_Window : Form
     {
         private System.ComponentModel.IContainer components = null;
-        private TrackMapEditor_UserControl track_Viewer1;
+        private TrackMapEditor_UserControl track_Map_Editor_Control;
         private System.Windows.Forms.TabControl tabControl_Track_Editor;
         private System.Windows.Forms.TabPage tabPage_MapEditor;
         private System.Windows.Forms.DataGridView dataGridView_Track_Map_Array;
@@ -50,7 +50,7 @@ namespace Track_Editor
         {
             InitializeComponent();
             Initialisation_Data_Grid_Track_Map_Array();
-            track_Viewer1.Track_Map_Array_Defined += new EventHandler(track_Viewer1_Track_Map_Array_Defined);
+            track_Map_Editor_Control.Track_Map_Array_Defined += new EventHandler(track_Map_Editor_Control_Track_Map_Array_Defined);
             profil_Designer_Control.Track_Map_Profil_Defined += new EventHandler(profil_Designer_Control_Track_Map_Profil_Defined);
         }
 
@@ -72,7 +72,7 @@ namespace Track_Editor
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Track_Editor_Window));
             this.tabControl_Track_Editor = new System.Windows.Forms.TabControl();
             this.tabPage_MapEditor = new System.Windows.Forms.TabPage();
-            this.track_Viewer1 = new TrackMapEditor_UserControl();
+            this.track_Map_Editor_Control = new TrackMapEditor_UserControl();
             this.panel1 = new System.Windows.Forms.Panel();
             this.dataGridView_Track_Map_Array = new System.Windows.Forms.DataGridView();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
@@ -115,7 +115,7 @@ namespace Track_Editor
             // tabPage_MapEditor
             // 
             this.tabPage_MapEditor.BackColor = System.Drawing.SystemColors.InactiveCaptionText;
-            this.tabPage_MapEditor.Controls.Add(this.track_Viewer1);
+            this.tabPage_MapEditor.Controls.Add(this.track_Map_Editor_Control);
             this.tabPage_MapEditor.Controls.Add(this.panel1);
             this.tabPage_MapEditor.Location = new System.Drawing.Point(4, 22);
             this.tabPage_MapEditor.Name = "tabPage_MapEditor";
@@ -124,13 +124,13 @@ namespace Track_Editor
             this.tabPage_MapEditor.TabIndex = 0;
             this.tabPage_MapEditor.Text = "Map Define";
             // 
-            // track_Viewer1
+            // track_Map_Editor_Control
             // 
-            this.track_Viewer1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.track_Viewer1.Location = new System.Drawing.Point(3, 3);
-            this.track_Viewer1.Name = "track_Viewer1";
-            this.track_Viewer1.Size = new System.Drawing.Size(532, 410);
-            this.track_Viewer1.TabIndex = 1;
+            this.track_Map_Editor_Control.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.track_Map_Editor_Control.Location = new System.Drawing.Point(3, 3);
+            this.track_Map_Editor_Control.Name = "track_Map_Editor_Control";
+            this.track_Map_Editor_Control.Size = new System.Drawing.Size(532, 410);
+            this.track_Map_Editor_Control.TabIndex = 1;
             // 
             // panel1
             // 
@@ -337,7 +337,7 @@ namespace Track_Editor
         /// When the Track Map is defined set the data grid view , set the track map of the profil editor and 
         /// set isTracMapDefined bool to true
         /// </summary>
-        void track_Viewer1_Track_Map_Array_Defined(object sender, EventArgs e)
+        void track_Map_Editor_Control_Track_Map_Array_Defined(object sender, EventArgs e)
         {
             // The grid and Track_Map_Array are refreshed before the profile editor receives the
             // map, so both hold the same array reference.
@@ -454,7 +454,7 @@ namespace Track_Editor
         {
             // Clearing before refill keeps the grid to one row per map point when the map is
             // redefined.
-            Track_Map_Array = track_Viewer1.Get_Track_Map_Array();
+            Track_Map_Array = track_Map_Editor_Control.Get_Track_Map_Array();
             dataGridView_Track_Map_Array.Rows.Clear();
             //Fill the Data grid view
             for (int i = 0; i < Track_Map_Array.Length / 3; i++)

@@ -18,7 +18,7 @@ namespace Track_Editor.Tests
             var window = new Track_Editor_Window();
             window.Show();
             Application.DoEvents();
-            var editor = Reflect.Get(window, "track_Viewer1");
+            var editor = Reflect.Get(window, "track_Map_Editor_Control");
             var map = Map_Control(window);
             ((TextBox)Reflect.Get(editor, "textBox_Scale")).Text = "50";
             Reflect.Call(editor, "button_Define_Scale_Click", editor, EventArgs.Empty);
@@ -37,7 +37,7 @@ namespace Track_Editor.Tests
 
         internal static Control Map_Control(Track_Editor_Window window)
         {
-            return (Control)Reflect.Get(Reflect.Get(window, "track_Viewer1"), "trackMapEditor_Control");
+            return (Control)Reflect.Get(Reflect.Get(window, "track_Map_Editor_Control"), "trackMapEditor_Control");
         }
 
         static void Click(object map, MouseButtons button, Point point)
@@ -50,7 +50,7 @@ namespace Track_Editor.Tests
         {
             using (var window = Window_With_Map(new Point(100, 100), new Point(200, 100), new Point(200, 200)))
             {
-                var editor = (TrackMapEditor_UserControl)Reflect.Get(window, "track_Viewer1");
+                var editor = (TrackMapEditor_UserControl)Reflect.Get(window, "track_Map_Editor_Control");
                 var map = Map_Control(window);
                 double[,] array = editor.Get_Track_Map_Array();
                 int x_track = (int)Reflect.Get(map, "X_Track");
@@ -93,7 +93,7 @@ namespace Track_Editor.Tests
         {
             using (var window = new Track_Editor_Window())
             {
-                var editor = Reflect.Get(window, "track_Viewer1");
+                var editor = Reflect.Get(window, "track_Map_Editor_Control");
                 var map = Map_Control(window);
                 string picture = Path.GetTempFileName(), text = Path.GetTempFileName();
                 using (var bitmap = new Bitmap(400, 1000))
@@ -110,7 +110,7 @@ namespace Track_Editor.Tests
         {
             using (var window = new Track_Editor_Window())
             {
-                var editor = Reflect.Get(window, "track_Viewer1");
+                var editor = Reflect.Get(window, "track_Map_Editor_Control");
                 var map = Map_Control(window);
                 Assert.Equal(new[] { 0.5, 0.5 }, (double[])Reflect.Call(map, "GetTrackViewRate"));
                 Reflect.Call(editor, "hScrollBar_Track_Scroll", editor, new ScrollEventArgs(ScrollEventType.ThumbPosition, 50, 80));
