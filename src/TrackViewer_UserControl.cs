@@ -202,19 +202,19 @@ namespace Track_Editor
 
             // Array of real strings as seen in text file
             // e.g. +1.108492E+002
-            string st_str = "";
-            string ct_str = "";
-            string sp_str = "";
-            string cp_str = "";
-            string ch_str = "";
-            string sh_str = "";
+            string s_str = "";
+            string x_str = "";
+            string y_str = "";
+            string z_str = "";
+            string p_str = "";
+            string t_str = "";
             string curve_str = "";
 
 
             // index counts tabs seen on the current line and selects which field string receives
             // the next character.
             int index=0;  // state machine macro state index
-            string MSG;
+            string line;
 
             // For all the plots
 
@@ -228,16 +228,16 @@ namespace Track_Editor
 
             
             // The using block closes the file, whether the lines convert or not.
-            using (StreamReader tuneFile = new StreamReader(file_name))
+            using (StreamReader trackFile = new StreamReader(file_name))
             {
-                MSG = tuneFile.ReadLine(); // read a line
+                line = trackFile.ReadLine(); // read a line
 
-                while(MSG !=null)
+                while(line !=null)
                 {
 
-                    for (int i = 0; i < MSG.Length; i++)     // work down the length of a file line
+                    for (int i = 0; i < line.Length; i++)     // work down the length of a file line
                     {
-                        if (MSG[i] == '\t')  // tab delimeters indicate a new state
+                        if (line[i] == '\t')  // tab delimeters indicate a new state
                         {
                             index++;    // start the reading of the next machine value
                         }
@@ -246,25 +246,25 @@ namespace Track_Editor
                             switch (index)
                             {
                                 case 0:
-                                    st_str += MSG[i];
+                                    s_str += line[i];
                                     break;
                                 case 1:
-                                    ct_str += MSG[i];
+                                    x_str += line[i];
                                     break;
                                 case 2:
-                                    sp_str += MSG[i];
+                                    y_str += line[i];
                                     break;
                                 case 3:
-                                    cp_str += MSG[i];
+                                    z_str += line[i];
                                     break;
                                 case 4:
-                                    ch_str += MSG[i];
+                                    p_str += line[i];
                                     break;
                                 case 5:
-                                    sh_str += MSG[i];
+                                    t_str += line[i];
                                     break;
                                 case 6:
-                                    curve_str += MSG[i];
+                                    curve_str += line[i];
                                     break;
                                 // Characters after the seventh tab-separated field are dropped.
                                 default: break;
@@ -274,30 +274,30 @@ namespace Track_Editor
                     }
 
                     // Record the values of this line; a blank line holds none
-                    if (MSG.Trim().Length != 0)
+                    if (line.Trim().Length != 0)
                     {
-                        S_Data.valueList.Add(Convert.ToDouble(st_str));
-                        X_Data.valueList.Add(Convert.ToDouble(ct_str));
-                        Y_Data.valueList.Add(Convert.ToDouble(sp_str));
-                        Z_Data.valueList.Add(Convert.ToDouble(cp_str));  
-                        P_Data.valueList.Add(Convert.ToDouble(ch_str));   
-                        T_Data.valueList.Add(Convert.ToDouble(sh_str));  
+                        S_Data.valueList.Add(Convert.ToDouble(s_str));
+                        X_Data.valueList.Add(Convert.ToDouble(x_str));
+                        Y_Data.valueList.Add(Convert.ToDouble(y_str));
+                        Z_Data.valueList.Add(Convert.ToDouble(z_str));  
+                        P_Data.valueList.Add(Convert.ToDouble(p_str));   
+                        T_Data.valueList.Add(Convert.ToDouble(t_str));  
                         RC_Data.valueList.Add(Convert.ToDouble(curve_str));  
                     }
 
                     // Clear for the next value
-                    st_str = "";
-                    ct_str = "";
-                    sp_str = "";
-                    cp_str = "";
-                    ch_str = "";
-                    sh_str = "";
+                    s_str = "";
+                    x_str = "";
+                    y_str = "";
+                    z_str = "";
+                    p_str = "";
+                    t_str = "";
                     curve_str = ""; 
                     // index must return to 0 so the next line starts again with the S field.
                     index = 0;
 
                     // Next line
-                    MSG = tuneFile.ReadLine();
+                    line = trackFile.ReadLine();
                 }
             }
 
