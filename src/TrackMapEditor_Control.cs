@@ -185,8 +185,7 @@ namespace Track_Editor
                     if (Track_Path.Count > 1 && Is_Near_Start_Point)
                     {
                         //On crée un point exactement au dessus de l'origine pour fermer le cicuit parfaitement
-                        Point startPoint = Track_Path[0];
-                        formattedPoint.X = startPoint.X;
+                        formattedPoint.X = Track_Path[0].X;
                         formattedPoint.Y = Track_Path[0].Y;
 
                         Track_Path.Add(formattedPoint);
@@ -417,9 +416,7 @@ namespace Track_Editor
             List<Point> temp = new List<Point> { };
             foreach (Point point_picture in Track_Path)
             {
-                Point point_out = new Point(0, 0);
-                point_out = From_Track_Picture_To_Track_Map(point_picture);
-                temp.Add(point_out);
+                temp.Add(From_Track_Picture_To_Track_Map(point_picture));
             }
             return temp;
         }
